@@ -42,6 +42,7 @@ namespace XRAWFILELib
         public XElement Element;
         public int Type;
         public int Number;
+        public double MassResolution;
         public List<Scan> Scans;
         public List<Entries> StatusLog;
         public List<Entries> TuneData;
@@ -52,6 +53,7 @@ namespace XRAWFILELib
             this.Element = element;
             this.Type = (int?)element.Attribute("type") ?? 0;
             this.Number = (int?)element.Attribute("number") ?? 0;
+            this.MassResolution = (double?)element.Attribute("massResolution") ?? 0;
             this.Scans = element.Elements("scan").Select(scan => new Scan(scan)).OrderBy(scan => scan.Number).ToList();
             this.StatusLog = element.Elements("status").Select(status => new Entries(status)).OrderBy(status => status.Time).ToList();
             this.TuneData = element.Elements("tune").Select(tune => new Entries(tune)).ToList();
@@ -61,37 +63,72 @@ namespace XRAWFILELib
 
     /// <summary>
     /// One scan: number, retention time in minutes, filter text, profile or centroid, its peaks
-    /// in mass order and its trailer entries. Noise, label and precursor rows stay in Element.
+    /// in mass order, its noise, label and precursor rows, one column a row, and its trailer.
     /// </summary>
     internal sealed class Scan
     {
-        public XElement Element;
         public int Number;
         public double Time;
         public string Filter;
         public bool Profile;
-        public double[] Masses;
-        public double[] Intensities;
-        public int[] Flags;
+        public List<Peak> Peaks;
+        public double[,] Noise;
+        public double[,] Labels;
+        public int[] LabelFlags;
+        public double[,] Precursors;
         public Entries Trailer;
 
         public Scan(XElement element)
         {
-            this.Element = element;
             this.Number = (int)element.Attribute("number");
             this.Time = (double?)element.Attribute("rt") ?? 0;
             this.Filter = (string)element.Attribute("filter") ?? "";
             this.Profile = (bool?)element.Attribute("profile") ?? false;
-            List<XElement> peaks = element.Elements("peak").OrderBy(peak => (double)peak.Attribute("mass")).ToList();
-            this.Masses = peaks.Select(peak => (double)peak.Attribute("mass")).ToArray();
-            this.Intensities = peaks.Select(peak => (double)peak.Attribute("intensity")).ToArray();
-            this.Flags = peaks.Select(peak => (int?)peak.Attribute("flags") ?? 0).ToArray();
+            this.Peaks = element.Elements("peak").Select(peak => new Peak((double)peak.Attribute("mass"), (double)peak.Attribute("intensity"), (int?)peak.Attribute("flags") ?? 0)).OrderBy(peak => peak.Mass).ToList();
+            this.Noise = Rows(element.Elements("noise"));
+            this.Labels = Rows(element.Elements("label"));
+            this.LabelFlags = element.Elements("label").Select(label => (int?)label.Attribute("flags") ?? 0).ToArray();
+            this.Precursors = Rows(element.Elements("precursor"));
             this.Trailer = new Entries(element, "trailer");
         }
 
         public double Total
         {
-            get { return this.Intensities.Sum(); }
+            get { return this.Peaks.Sum(peak => peak.Intensity); }
+        }
+
+        /// <summary>
+        /// The rows' numeric attributes, flags aside, in file order: row n is column n.
+        /// </summary>
+        private static double[,] Rows(IEnumerable<XElement> elements)
+        {
+            List<double[]> rows = elements.Select(row => row.Attributes().Where(value => value.Name != "flags").Select(value => (double)value).ToArray()).ToList();
+            var table = new double[rows.Select(row => row.Length).DefaultIfEmpty().Max(), rows.Count];
+            for (int n = 0; n < rows.Count; n++)
+            {
+                for (int k = 0; k < rows[n].Length; k++)
+                {
+                    table[k, n] = rows[n][k];
+                }
+            }
+            return table;
+        }
+    }
+
+    /// <summary>
+    /// One peak of a scan or of a computed spectrum.
+    /// </summary>
+    internal struct Peak
+    {
+        public double Mass;
+        public double Intensity;
+        public int Flags;
+
+        public Peak(double mass, double intensity, int flags)
+        {
+            this.Mass = mass;
+            this.Intensity = intensity;
+            this.Flags = flags;
         }
     }
 

@@ -228,12 +228,12 @@ namespace XRAWFILELib
         public int GetMassResolution(ref double pdMassResolution) { return this.HeaderValue("massResolution", ref pdMassResolution); }
         public int GetExpectedRunTime(ref double pdExpectedRunTime) { return this.HeaderValue("expectedRunTime", ref pdExpectedRunTime); }
         public int GetNumTrailerExtra(ref int pnNumberOfTrailerExtraEntries) { return this.Computed(controller => controller.Scans.Count(scan => scan.Trailer.Labels.Length > 0), ref pnNumberOfTrailerExtraEntries); }
-        public int GetLowMass(ref double pdLowMass) { return this.Computed(controller => controller.Scans.SelectMany(scan => scan.Masses).DefaultIfEmpty().Min(), ref pdLowMass); }
-        public int GetHighMass(ref double pdHighMass) { return this.Computed(controller => controller.Scans.SelectMany(scan => scan.Masses).DefaultIfEmpty().Max(), ref pdHighMass); }
+        public int GetLowMass(ref double pdLowMass) { return this.Computed(controller => controller.Scans.SelectMany(scan => scan.Peaks).Select(peak => peak.Mass).DefaultIfEmpty().Min(), ref pdLowMass); }
+        public int GetHighMass(ref double pdHighMass) { return this.Computed(controller => controller.Scans.SelectMany(scan => scan.Peaks).Select(peak => peak.Mass).DefaultIfEmpty().Max(), ref pdHighMass); }
         public int GetStartTime(ref double pdStartTime) { return this.Computed(controller => controller.Scans.Select(scan => scan.Time).FirstOrDefault(), ref pdStartTime); }
         public int GetEndTime(ref double pdEndTime) { return this.Computed(controller => controller.Scans.Select(scan => scan.Time).LastOrDefault(), ref pdEndTime); }
         public int GetMaxIntegratedIntensity(ref double pdMaxIntegIntensity) { return this.Computed(controller => controller.Scans.Select(scan => scan.Total).DefaultIfEmpty().Max(), ref pdMaxIntegIntensity); }
-        public int GetMaxIntensity(ref int pnMaxIntensity) { return this.Computed(controller => (int)Math.Round(controller.Scans.SelectMany(scan => scan.Intensities).DefaultIfEmpty().Max()), ref pnMaxIntensity); }
+        public int GetMaxIntensity(ref int pnMaxIntensity) { return this.Computed(controller => (int)Math.Round(controller.Scans.SelectMany(scan => scan.Peaks).Select(peak => peak.Intensity).DefaultIfEmpty().Max()), ref pnMaxIntensity); }
         public int GetFirstSpectrumNumber(ref int pnFirstSpectrum) { return this.Computed(controller => controller.Scans.Select(scan => scan.Number).FirstOrDefault(), ref pnFirstSpectrum); }
         public int GetLastSpectrumNumber(ref int pnLastSpectrum) { return this.Computed(controller => controller.Scans.Select(scan => scan.Number).LastOrDefault(), ref pnLastSpectrum); }
         public int GetInstrumentID(ref int pnInstrumentID) { return this.HeaderValue("instrumentID", ref pnInstrumentID); }
