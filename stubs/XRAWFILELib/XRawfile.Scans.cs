@@ -118,9 +118,10 @@ namespace XRAWFILELib
         public int SetMassTolerance(bool bUseUserDefined, double dMassTolerance, int nUnits)
         {
             this.Begin();
-            if (nUnits < 0 || nUnits > 2)
+            int status = this.CheckCode("Tolerance units", nUnits, 2);
+            if (status != 0)
             {
-                return this.Fail(UnknownCode, "Tolerance units " + nUnits + " are unknown.");
+                return status;
             }
             this.userTolerance = bUseUserDefined;
             this.tolerance = dMassTolerance;
@@ -135,7 +136,7 @@ namespace XRAWFILELib
             {
                 status = this.Fail(ScanNotFound, "The controller has no scans.");
             }
-            status = status != 0 ? status : this.CheckCutoff(nIntensityCutoffType);
+            status = status != 0 ? status : this.CheckCode("Intensity cutoff type", nIntensityCutoffType, 2);
             if (status != 0)
             {
                 return status;
@@ -198,13 +199,10 @@ namespace XRAWFILELib
         {
             List<double[]> ranges1 = null, ranges2 = null;
             int status = this.WithController();
-            foreach (var code in new[] { Tuple.Create("Chromatogram type", nChroType1, 2), Tuple.Create("Chromatogram operator", nChroOperator, 2), Tuple.Create("Chromatogram type", nChroOperator == 0 ? 0 : nChroType2, 2), Tuple.Create("Smoothing type", nSmoothingType, 1) })
-            {
-                if (status == 0 && (code.Item2 < 0 || code.Item2 > code.Item3))
-                {
-                    status = this.Fail(UnknownCode, code.Item1 + " " + code.Item2 + " is unknown.");
-                }
-            }
+            status = status != 0 ? status : this.CheckCode("Chromatogram type", nChroType1, 2);
+            status = status != 0 ? status : this.CheckCode("Chromatogram operator", nChroOperator, 2);
+            status = status != 0 || nChroOperator == 0 ? status : this.CheckCode("Chromatogram type", nChroType2, 2);
+            status = status != 0 ? status : this.CheckCode("Smoothing type", nSmoothingType, 1);
             status = status != 0 ? status : this.ParseRanges(szMassRanges1, out ranges1);
             status = status != 0 || nChroOperator == 0 ? status : this.ParseRanges(szMassRanges2, out ranges2);
             if (status != 0)
@@ -303,7 +301,7 @@ namespace XRAWFILELib
         private int Spectrum(Scan scan, int cutoffType, int cutoffValue, int maxPeaks, int centroid, ref object massList, ref object flags, string ranges, ref int size)
         {
             List<double[]> parsed = null;
-            int status = this.CheckCutoff(cutoffType);
+            int status = this.CheckCode("Intensity cutoff type", cutoffType, 2);
             status = status != 0 ? status : this.ParseRanges(ranges, out parsed);
             if (status != 0)
             {
@@ -318,9 +316,12 @@ namespace XRAWFILELib
             return Put(Limit(Cutoff(peaks, cutoffType, cutoffValue), maxPeaks), ref massList, ref flags, ref size);
         }
 
-        private int CheckCutoff(int cutoffType)
+        /// <summary>
+        /// Fails with UnknownCode where a code is outside 0..highest.
+        /// </summary>
+        private int CheckCode(string what, int code, int highest)
         {
-            return cutoffType < 0 || cutoffType > 2 ? this.Fail(UnknownCode, "Intensity cutoff type " + cutoffType + " is unknown.") : 0;
+            return code < 0 || code > highest ? this.Fail(UnknownCode, what + " " + code + " is unknown.") : 0;
         }
 
         private static List<Peak> Cutoff(List<Peak> peaks, int cutoffType, int cutoffValue)
