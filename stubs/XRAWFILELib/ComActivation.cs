@@ -16,17 +16,17 @@ namespace XRAWFILELib
     public static class ComActivation
     {
         /// <summary>
-        /// Creates the class of this assembly whose Guid is the control's class ID, stores it where
-        /// AxHost.GetOcx reads it and calls the control's own AttachInterfaces.
+        /// Creates the class of this assembly whose Guid is the class ID that the control passed to
+        /// AxHost's constructor, stores it where AxHost.GetOcx reads it and calls the control's own
+        /// AttachInterfaces.
         /// </summary>
         public static void Activate(AxHost control)
         {
-            var clsid = (AxHost.ClsidAttribute)Attribute.GetCustomAttribute(control.GetType(), typeof(AxHost.ClsidAttribute));
-            Guid classId = new Guid(clsid.Value);
+            Guid classId = (Guid)typeof(AxHost).GetField("clsid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
             Type component = typeof(ComActivation).Assembly.GetTypes().FirstOrDefault(type => Attribute.IsDefined(type, typeof(GuidAttribute)) && type.GUID == classId);
             if (component == null)
             {
-                throw new COMException("Class not registered: " + clsid.Value, unchecked((int)0x80040154));
+                throw new COMException("Class not registered: " + classId.ToString("B"), unchecked((int)0x80040154));
             }
             typeof(AxHost).GetField("instance", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(control, Activator.CreateInstance(component));
             typeof(AxHost).GetMethod("AttachInterfaces", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, null);

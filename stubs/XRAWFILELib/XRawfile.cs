@@ -3,10 +3,10 @@
  * member of _DXRawfile from an XML data file (RawData.cs) that Open reads; nothing is a fixed
  * answer. Its rules:
  * - Status: 0 is success. A failure returns non-zero and sets what IsError, GetErrorCode and
- *   GetErrorMessage report until the next call other than those three. Codes: 1 no file open,
- *   2 file missing or not readable, 3 no current controller, 4 scan number not in the file,
- *   5 index, item, segment or label not found, 6 no scan matching a filter, 7 an unknown code or a
- *   mass range that can't be read.
+ *   GetErrorMessage report until the next call other than those three, GetWarningMessage and
+ *   AboutBox. Codes: 1 no file open, 2 file missing or not readable, 3 no current controller,
+ *   4 scan number not in the file, 5 index, item, segment or label not found, 6 no scan matching a
+ *   filter, 7 an unknown code or a mass range that can't be read.
  * - GetWarningMessage reports the last warning: a time outside the run, or outside the status log,
  *   that was moved to the nearest scan or entry.
  * - Indexes and item numbers count from 0; scan, controller and segment numbers are those in the
@@ -17,7 +17,8 @@
  *   reference, it is written back with the time actually used.
  * - Labels and values are string[] with their count; a value by label is a string.
  * - The run header's spectrum numbers, times, masses and intensities are computed from the scans,
- *   and its counts are counted; its other values are the controller's attributes.
+ *   and its counts are counted (the int maximum intensity stops at int.MaxValue); its other values
+ *   are the controller's attributes.
  * - The rules of scans, spectra and chromatograms stand at the top of XRawfile.Scans.cs.
  */
 using System;
@@ -233,7 +234,7 @@ namespace XRAWFILELib
         public int GetStartTime(ref double pdStartTime) { return this.Computed(controller => controller.Scans.Select(scan => scan.Time).FirstOrDefault(), ref pdStartTime); }
         public int GetEndTime(ref double pdEndTime) { return this.Computed(controller => controller.Scans.Select(scan => scan.Time).LastOrDefault(), ref pdEndTime); }
         public int GetMaxIntegratedIntensity(ref double pdMaxIntegIntensity) { return this.Computed(controller => controller.Scans.Select(scan => scan.Total).DefaultIfEmpty().Max(), ref pdMaxIntegIntensity); }
-        public int GetMaxIntensity(ref int pnMaxIntensity) { return this.Computed(controller => (int)Math.Round(controller.Scans.SelectMany(scan => scan.Peaks).Select(peak => peak.Intensity).DefaultIfEmpty().Max()), ref pnMaxIntensity); }
+        public int GetMaxIntensity(ref int pnMaxIntensity) { return this.Computed(controller => (int)Math.Min(int.MaxValue, Math.Round(controller.Scans.SelectMany(scan => scan.Peaks).Select(peak => peak.Intensity).DefaultIfEmpty().Max())), ref pnMaxIntensity); }
         public int GetFirstSpectrumNumber(ref int pnFirstSpectrum) { return this.Computed(controller => controller.Scans.Select(scan => scan.Number).FirstOrDefault(), ref pnFirstSpectrum); }
         public int GetLastSpectrumNumber(ref int pnLastSpectrum) { return this.Computed(controller => controller.Scans.Select(scan => scan.Number).LastOrDefault(), ref pnLastSpectrum); }
         public int GetInstrumentID(ref int pnInstrumentID) { return this.HeaderValue("instrumentID", ref pnInstrumentID); }

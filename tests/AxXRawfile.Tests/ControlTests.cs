@@ -12,5 +12,17 @@ namespace AxXRawfile.Tests
             Assert.Throws<AxHost.InvalidActiveXStateException>(() => control.Open("run.xml"));
             Assert.Throws<AxHost.InvalidActiveXStateException>(() => control.ShowAboutBox());
         }
+
+        private class Subclass : AxXRAWFILELib.AxXRawfile
+        {
+        }
+
+        [Fact]
+        public void SubclassIsActivated()
+        {
+            var control = new Subclass();
+            XRAWFILELib.ComActivation.Activate(control);
+            Assert.Equal(0, control.Open(Run.Path));
+        }
     }
 }

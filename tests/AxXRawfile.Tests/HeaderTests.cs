@@ -52,6 +52,12 @@ namespace AxXRawfile.Tests
             Assert.Equal(new[] { 5, 1, 5, 8000 }, new[] { spectra, first, last, maxIntensity });
             Assert.Equal(new[] { 0.5, 1.5, 100, 445.12, 14200, 0.5 }, new[] { start, end, low, high, maxIntegrated, resolution });
             Assert.Equal(new[] { 2, 1, 1, 2 }, new[] { statusLog, errorLog, tune, trailers });
+            string path = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(path, "<rawfile><controller><scan number=\"1\"><peak mass=\"100\" intensity=\"3e9\"/></scan></controller></rawfile>");
+            Assert.Equal(0, control.Open(path));
+            control.GetMaxIntensity(ref maxIntensity);
+            Assert.Equal(int.MaxValue, maxIntensity);
+            System.IO.File.Delete(path);
         }
     }
 }
